@@ -12,7 +12,7 @@ namespace SolvaNo
 
         public string Encrypt(string text, string key, string iv)
         {
-            byte[] txtToEncrypt = System.Text.ASCIIEncoding.ASCII.GetBytes(text);
+            byte[] txtToEncrypt = System.Text.UTF8Encoding.UTF8.GetBytes(text);
 
             var aes256 = new System.Security.Cryptography.AesCryptoServiceProvider();
             aes256.BlockSize = 128;
@@ -47,7 +47,7 @@ namespace SolvaNo
             byte[] decryptedText = cryptoTransform.TransformFinalBlock(txtToDecrypt, 0, txtToDecrypt.Length);
             cryptoTransform.Dispose();
 
-            return System.Text.ASCIIEncoding.ASCII.GetString(decryptedText);
+            return System.Text.UTF8Encoding.UTF8.GetString(decryptedText);
         }
     }
 }

@@ -14,12 +14,14 @@ namespace SolvaNo
         public void EncryptAgreesWithOpenssl()
         {
             Assert.Equal("DfEqOqyhMvD1C5o9v1fhvQ==", aes256.Encrypt("Hello, World!", Key, IV));
+            Assert.Equal("cxeBy08EpIepYlpK4pIrkw==", aes256.Encrypt("Grüße, Zoë", Key, IV));
         }
 
         [Fact]
         public void DecryptReadsOpensslCiphertextWithFullPaddingBlock()
         {
             Assert.Equal("Sixteen byte txt", aes256.Decrypt("hjAN39DmJ33qT/lhGmUO68MZQytyRnMzx4QAsmNm5H0=", Key, IV));
+            Assert.Equal("Grüße, Zoë", aes256.Decrypt("cxeBy08EpIepYlpK4pIrkw==", Key, IV));
         }
 
         [Fact]
