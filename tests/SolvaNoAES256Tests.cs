@@ -18,7 +18,7 @@ namespace SolvaNo
         }
 
         [Fact]
-        public void DecryptReadsOpensslCiphertextWithFullPaddingBlock()
+        public void DecryptAgreesWithOpenssl()
         {
             Assert.Equal("Sixteen byte txt", aes256.Decrypt("hjAN39DmJ33qT/lhGmUO68MZQytyRnMzx4QAsmNm5H0=", Key, IV));
             Assert.Equal("Grüße, Zoë", aes256.Decrypt("cxeBy08EpIepYlpK4pIrkw==", Key, IV));
